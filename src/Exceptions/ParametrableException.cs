@@ -47,8 +47,8 @@ namespace com.evrivo.lib.parametrages.Commons.Exceptions
         /// </summary>
         public static ParametrableExceptionHandler GetHandler(Exception exception)
         {
-            if (exception is ParametrableException)
-                return ((ParametrableException)exception).GetHandler();
+            if (exception is ParametrableException parametrableException)
+                return parametrableException.GetHandler();
 
             var handler = new ParametrableExceptionHandler
             {
